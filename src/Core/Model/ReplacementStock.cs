@@ -1,0 +1,188 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace Syvirio.Core.Model
+{
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ReplacementStock")]
+	public class ReplacementStock : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _RecepitID;
+		
+		private System.Nullable<int> _StorageTypeID;
+		
+		private EntityRef<Receipt> _Receipt;
+		
+		private EntityRef<StorgeType> _StorgeType;
+		
+		public ReplacementStock()
+		{
+			this._Receipt = default(EntityRef<Receipt>);
+			this._StorgeType = default(EntityRef<StorgeType>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecepitID", DbType="VarChar(200)")]
+		public string RecepitID
+		{
+			get
+			{
+				return this._RecepitID;
+			}
+			set
+			{
+				if ((this._RecepitID != value))
+				{
+					if (this._Receipt.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._RecepitID = value;
+					this.SendPropertyChanged("RecepitID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StorageTypeID", DbType="Int")]
+		public System.Nullable<int> StorageTypeID
+		{
+			get
+			{
+				return this._StorageTypeID;
+			}
+			set
+			{
+				if ((this._StorageTypeID != value))
+				{
+					if (this._StorgeType.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._StorageTypeID = value;
+					this.SendPropertyChanged("StorageTypeID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Receipt_ReplacementStock", Storage="_Receipt", ThisKey="RecepitID", OtherKey="ID", IsForeignKey=true)]
+		public Receipt Receipt
+		{
+			get
+			{
+				return this._Receipt.Entity;
+			}
+			set
+			{
+				Receipt previousValue = this._Receipt.Entity;
+				if (((previousValue != value) 
+							|| (this._Receipt.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Receipt.Entity = null;
+						previousValue.ReplacementStock.Remove(this);
+					}
+					this._Receipt.Entity = value;
+					if ((value != null))
+					{
+						value.ReplacementStock.Add(this);
+						this._RecepitID = value.ID;
+					}
+					else
+					{
+						this._RecepitID = default(string);
+					}
+					this.SendPropertyChanged("Receipt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="StorgeType_ReplacementStock", Storage="_StorgeType", ThisKey="StorageTypeID", OtherKey="ID", IsForeignKey=true)]
+		public StorgeType StorgeType
+		{
+			get
+			{
+				return this._StorgeType.Entity;
+			}
+			set
+			{
+				StorgeType previousValue = this._StorgeType.Entity;
+				if (((previousValue != value) 
+							|| (this._StorgeType.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._StorgeType.Entity = null;
+						previousValue.ReplacementStock.Remove(this);
+					}
+					this._StorgeType.Entity = value;
+					if ((value != null))
+					{
+						value.ReplacementStock.Add(this);
+						this._StorageTypeID = value.ID;
+					}
+					else
+					{
+						this._StorageTypeID = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("StorgeType");
+				}
+			}
+		}
+		
+		#region INotifyPropertyChanging
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		protected virtual void SendPropertyChanging()
+		{ 
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		#endregion
+		
+		#region INotifyPropertyChanged
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		#endregion
+	}
+}
