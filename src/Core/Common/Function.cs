@@ -35,9 +35,9 @@ namespace Syvirio.Core.Common
             string areaValue = area.Replace("'", "''");
             string sql = @"select Id,Chinese from Location where Id in ('" + provinceValue + "','" + cityValue + "','" + areaValue + "')";
             DataTable dataTable = DataAccess.QueryDataTable(sql);
-            string PrivinceString = dataTable.Select("Id='" + province + "'").Length == 0 ? "" : dataTable.Select("Id='" + province + "'")[0]["Chinese"].ToString();
-            string cityString = dataTable.Select("Id='" + city + "'").Length == 0 ? "" : dataTable.Select("Id='" + city + "'")[0]["Chinese"].ToString();
-            string areaString = dataTable.Select("Id='" + area + "'").Length == 0 ? "" : dataTable.Select("Id='" + area + "'")[0]["Chinese"].ToString();
+            string PrivinceString = dataTable.Select("Id='" + provinceValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + provinceValue + "'")[0]["Chinese"].ToString();
+            string cityString = dataTable.Select("Id='" + cityValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + cityValue + "'")[0]["Chinese"].ToString();
+            string areaString = dataTable.Select("Id='" + areaValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + areaValue + "'")[0]["Chinese"].ToString();
             string result = PrivinceString + "-" + cityString + "-" + areaString;
             return result;
         }
