@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Web;
+using System.Net;
 
 namespace Syvirio.Core.Tests.WebForms
 {
@@ -32,7 +32,7 @@ namespace Syvirio.Core.Tests.WebForms
         /// </summary>
         public string Text
         {
-            get { return Regex.Replace(HttpUtility.HtmlDecode(Regex.Replace(Html, "<[^>]*>", " ")).Replace('\u00a0', ' '), @"\s+", " "); }
+            get { return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(Html, "<[^>]*>", " ")).Replace('\u00a0', ' '), @"\s+", " "); }
         }
 
         /// <summary>
@@ -66,13 +66,13 @@ namespace Syvirio.Core.Tests.WebForms
                 if (fields[i + 1] == null) form.Remove(fields[i]);
                 else form[fields[i]] = fields[i + 1];
             }
-            return new WebPage(page, query, string.Join("&", form.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))));
+            return new WebPage(page, query, string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value))));
         }
 
         private static string Attribute(string tag, string name)
         {
             Match match = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return match.Success ? HttpUtility.HtmlDecode(match.Groups[1].Value) : null;
+            return match.Success ? WebUtility.HtmlDecode(match.Groups[1].Value) : null;
         }
     }
 }
