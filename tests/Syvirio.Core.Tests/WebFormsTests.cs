@@ -75,11 +75,11 @@ namespace Syvirio.Core.Tests
         }
 
         [Theory]
-        [InlineData("source=list")]
-        [InlineData("source=view")]
-        public void RecordCountFollowsListAndDataView(string query)
+        [InlineData("source=list", "共 23 条 总共 3 页 当前 1 页")]
+        [InlineData("source=view", "共 12 条 总共 2 页 当前 1 页")]
+        public void RecordCountFollowsListAndDataView(string query, string pager)
         {
-            Assert.Equal("共 23 条 总共 3 页 当前 1 页", Pager(WebPage.Get("Grid.aspx", query)));
+            Assert.Equal(pager, Pager(WebPage.Get("Grid.aspx", query)));
         }
 
         [Fact]

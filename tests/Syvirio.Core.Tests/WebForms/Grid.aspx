@@ -1,4 +1,4 @@
-<%-- 分页表格测试页：23行数据按source参数以DataTable、列表、DataView、空表或SqlDataSource绑定 --%>
+<%-- 分页表格测试页：23行数据按source参数以DataTable、列表、只含前12行的DataView、空表或SqlDataSource绑定 --%>
 <%@ Page Language="C#" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Linq" %>
@@ -12,7 +12,7 @@
         table.Columns.Add("N", typeof(int));
         for (int i = 1; i <= (source == "empty" ? 0 : 23); i++) table.Rows.Add(i);
         if (source == "list") grid.DataSource = Enumerable.Range(1, 23).ToList();
-        else if (source == "view") grid.DataSource = new DataView(table);
+        else if (source == "view") grid.DataSource = new DataView(table, "N <= 12", "N", DataViewRowState.CurrentRows);
         else grid.DataSource = table;
         grid.DataBind();
     }

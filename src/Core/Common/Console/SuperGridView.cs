@@ -126,7 +126,7 @@ namespace Syvirio.Core.Common.Console
                     if (this.DataSource is DataSet) this.RecordCount = (this.DataSource as DataSet).Tables[0].Rows.Count;
                     if (this.DataSource is ICollection) this.RecordCount = (this.DataSource as ICollection).Count;
                     if (this.DataSource is DataTable) this.RecordCount = (this.DataSource as DataTable).Rows.Count;
-                    if (this.DataSource is DataView) this.RecordCount = (this.DataSource as DataView).Table.DefaultView.Count;
+                    if (this.DataSource is DataView) this.RecordCount = (this.DataSource as DataView).Count;
                 }
             }
         }
