@@ -65,17 +65,24 @@ namespace Syvirio.Core.Tests
         }
 
         [Fact]
-        public void StockOutAndAdjustmentsMoveStock()
+        public void StockOutLowersStock()
         {
             StockIn("W2", WarehouseJoinType.采购入库, new DateTime(2026, 12, 1), "", "P1", 20);
 
             var stockOut = new WarehouseOutModel { WarehouseId = "W2", Type = WarehouseOutType.销售出库, Operator = "李四", CreateDate = new DateTime(2026, 12, 2), Date = new DateTime(2026, 12, 2), Remark = "发货", List = Lines("P1", 7) };
             dal.SaveWarehouseOut(stockOut);
+
             Assert.Equal(13, Stock("P1", "W2"));
-            WarehouseOutModel savedOut = Assert.Single(dal.GetWarehouseOutList("W2", "3", "", ""));
-            Assert.Equal("销售出库", savedOut.TypeName);
-            Assert.Equal("二号仓库", savedOut.WarehouseName);
+            WarehouseOutModel saved = Assert.Single(dal.GetWarehouseOutList("W2", "3", "", ""));
+            Assert.Equal("销售出库", saved.TypeName);
+            Assert.Equal("二号仓库", saved.WarehouseName);
             Assert.Equal(7, dal.GetWarehouseBaseInfo("WarehouseOutInfo", "WarehouseOutId", stockOut.Id.ToString()).Single().Count);
+        }
+
+        [Fact]
+        public void AdjustmentsRaiseOrLowerStock()
+        {
+            StockIn("W2", WarehouseJoinType.采购入库, new DateTime(2026, 12, 1), "", "P1", 13);
 
             var raise = new WarehouseUpdateModel { WarehouseId = "W2", Type = WarehouseUpdateType.增加调整, Operator = "王五", CreateDate = new DateTime(2026, 12, 3), Date = new DateTime(2026, 12, 3), Remark = "盘盈", List = Lines("P1", 2) };
             dal.SaveWarehouseUpdate(raise);
@@ -87,6 +94,7 @@ namespace Syvirio.Core.Tests
             List<WarehouseUpdateModel> updates = dal.GetWarehouseUpdateList("W2", "-1", "", "");
             Assert.Equal(new[] { "减少调整", "增加调整" }, updates.Select(x => x.TypeName).OrderBy(x => x).ToArray());
             Assert.Equal("盘亏", Assert.Single(dal.GetWarehouseUpdateList("W2", "2", "", "")).Remark);
+            Assert.Equal(6, dal.GetWarehouseBaseInfo("WarehouseUpdateInfo", "WarehouseUpdateId", lower.Id.ToString()).Single().Count);
         }
 
         [Fact]
