@@ -23,11 +23,19 @@ namespace Syvirio.Core.Validation
         public object Target { get; private set; }
 
         /// <summary>
+        /// 属性在提交的值中的键：有前缀时为“前缀.属性名”
+        /// </summary>
+        public string GetKey(string name)
+        {
+            return string.IsNullOrEmpty(objectPrefix) ? name : objectPrefix + "." + name;
+        }
+
+        /// <summary>
         /// 获取属性提交的值，没有提交则为null
         /// </summary>
         public string GetValue(string name)
         {
-            return values[string.IsNullOrEmpty(objectPrefix) ? name : objectPrefix + "." + name];
+            return values[GetKey(name)];
         }
     }
 }

@@ -57,10 +57,7 @@ namespace Syvirio.Core.Validation
                     {
                         // 转换失败时属性保持原值
                         if (modelStateDictionary != null)
-                        {
-                            string key = string.IsNullOrEmpty(objectPrefix) ? property.Name : objectPrefix + "." + property.Name;
-                            modelStateDictionary.AddModelError(key, "“" + value + "”不是有效的值");
-                        }
+                            modelStateDictionary.AddModelError(bindingContext.GetKey(property.Name), "“" + value + "”不是有效的值");
                     }
                 }
                 foreach (IBindProperties binder in propertyBinders)
