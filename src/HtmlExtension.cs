@@ -49,9 +49,10 @@ namespace Syvirio
                 role = db.Role.SingleOrDefault(x => x.ID == roleId);
 
 
-                System.Web.HttpContext.Current.Cache.Insert(roleId.ToString(), role, null,
-                       DateTime.Now.AddMinutes(10),
-                       TimeSpan.Zero);
+                if (role != null)
+                    System.Web.HttpContext.Current.Cache.Insert(roleId.ToString(), role, null,
+                           DateTime.Now.AddMinutes(10),
+                           TimeSpan.Zero);
             }
             if (role != null)
             {

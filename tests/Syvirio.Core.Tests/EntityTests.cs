@@ -105,6 +105,9 @@ namespace Syvirio.Core.Tests
             StandInFixture.Execute("DELETE FROM ButtonMapping WHERE RoleId = @p0", allowed.ID);
             Assert.Equal("[<a href=\"/Order/Edit/5\">编辑</a>]True", request(allowed, ""));
             Assert.Equal("[]True", request(allowed, "&cache=1"));
+
+            Assert.Equal("[]False", AspNetHost.Instance.Process("ActionLink.aspx", "", null).Trim());
+            Assert.Equal("[]False", AspNetHost.Instance.Process("ActionLink.aspx", "role=-7", null).Trim());
         }
 
         [Fact]
