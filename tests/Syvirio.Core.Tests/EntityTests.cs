@@ -111,36 +111,47 @@ namespace Syvirio.Core.Tests
         }
 
         [Fact]
+        public void EveryMappedTableCanBeRead()
+        {
+            var db = new SyvirioDataContext();
+            Assert.All(db.Mapping.GetTables(), table => db.GetTable(table.RowType.Type).Cast<object>().ToList());
+        }
+
+        [Fact]
         public void RepositoryInsertsGetsUpdatesAndDeletes()
         {
-            var repository = new Repository<Role>();
-            var first = new Role { Name = "仓储一", IsUse = 0 };
-            var second = new Role { Name = "仓储二", IsUse = 0 };
+            var repository = new Repository<Customer>();
+            var first = new Customer { Id = "1001", Name = "仓储客户一", IsInOrder = 0 };
+            first.Order.Add(new Order { ID = "仓储订单一", ProductID = "P1" });
+            first.Order.Add(new Order { ID = "仓储订单二", ProductID = "P2" });
+            var second = new Customer { Id = "1002", Name = "仓储客户二", IsInOrder = 0 };
             repository.InsertOnSubmit(first);
             ((IRepository)repository).InsertOnSubmit(second);
             repository.SubmitChanges();
 
-            var reader = new Repository<Role>();
-            Assert.Equal("仓储一", reader.GetById(first.ID).Name);
-            Assert.Equal("仓储二", ((Role)((IRepository)reader).GetById(second.ID)).Name);
-            Assert.Null(reader.GetById(-1));
+            var reader = new Repository<Customer>();
+            Customer loaded = reader.GetById("1001");
+            Assert.Equal("仓储客户一", loaded.Name);
+            Assert.Equal(new[] { "P1", "P2" }, loaded.Order.Select(x => x.ProductID).OrderBy(x => x).ToArray());
+            Assert.Equal("仓储客户二", ((Customer)((IRepository)reader).GetById("1002")).Name);
+            Assert.Null(reader.GetById("none"));
             Assert.Equal(2, reader.GetAllByCriteria(x => x.Name.StartsWith("仓储")).Count());
 
-            reader.Update(x => x.Name == "仓储一", x => x.IsUse = 1);
-            reader.Update(second.ID, x => x.Name = "仓储二改");
+            reader.Update(x => x.Name == "仓储客户一", x => x.IsInOrder = 1);
+            reader.Update(1002, x => x.Name = "仓储客户二改");
             reader.SubmitChanges();
-            var check = new Repository<Role>();
-            Assert.Equal(1, check.GetById(first.ID).IsUse);
-            Assert.Equal(0, check.GetById(second.ID).IsUse);
-            Assert.Equal("仓储二改", check.GetById(x => x.ID == second.ID).Name);
+            var check = new Repository<Customer>();
+            Assert.Equal(1, check.GetById("1001").IsInOrder);
+            Assert.Equal(0, check.GetById("1002").IsInOrder);
+            Assert.Equal("仓储客户二改", check.GetById(x => x.Id == "1002").Name);
 
-            Role detached = check.GetById(first.ID);
+            Customer detached = check.GetById("1001");
             check.Detach(detached);
-            var writer = new Repository<Role>();
+            var writer = new Repository<Customer>();
             writer.Attach(detached);
             writer.DeleteAllOnSubmit(writer.GetAll().Where(x => x.Name.StartsWith("仓储")).ToList());
             writer.SubmitChanges();
-            Assert.Equal(0, new Repository<Role>().GetAllByCriteria(x => x.Name.StartsWith("仓储")).Count());
+            Assert.Equal(0, new Repository<Customer>().GetAllByCriteria(x => x.Name.StartsWith("仓储")).Count());
         }
     }
 }
