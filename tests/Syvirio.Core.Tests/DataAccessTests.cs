@@ -28,6 +28,7 @@ namespace Syvirio.Core.Tests
             Assert.Equal("仓库主管", table.Rows.Find(id)["Name"]);
             Assert.Equal("仓库主管", DalAccess.QueryDataSet("SELECT ID, Name FROM Role WHERE ID = " + id, "Roles").Tables["Roles"].Rows[0]["Name"]);
             Assert.Null(DalAccess.QueryDataRow("SELECT ID, Name FROM Role WHERE ID = -1"));
+            Assert.Equal(2, DalAccess.QueryDataTable("SELECT r.ID, s.Name FROM Role r, Role s WHERE r.ID = " + id + " AND s.ID IN (" + id + ", -1) UNION ALL SELECT ID, Name FROM Role WHERE ID = " + id).Rows.Count);
         }
 
         [Fact]
@@ -40,13 +41,16 @@ namespace Syvirio.Core.Tests
             Assert.Equal("销售主管", ModelAccess.QueryDataTable("SELECT ID, Name FROM Role").Rows.Find(id)["Name"]);
             Assert.Equal("销售主管", ModelAccess.QueryDataRow("SELECT ID, Name FROM Role WHERE ID = " + id)["Name"]);
             Assert.Null(ModelAccess.QueryDataRow("SELECT ID, Name FROM Role WHERE ID = -1"));
+            Assert.Equal("销售主管", ModelAccess.QueryDataRow("SELECT ID, Name FROM Role WHERE ID = " + id + " UNION ALL SELECT NULL, Name FROM Role WHERE ID = " + id)["Name"]);
         }
 
         [Fact]
-        public void BadStatementGivesZeroOrThrowsWithTheSql()
+        public void BadStatementThrowsWithTheSql()
         {
-            Assert.Equal(0, DalAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (1)"));
-            Assert.Equal(0, ModelAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (@p)", new SqlParameter("@p", 1)));
+            Assert.EndsWith("SQL:INSERT INTO NoSuchTable VALUES (1)", Assert.Throws<Exception>(() => DalAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (1)")).Message);
+            Assert.EndsWith("SQL:INSERT INTO NoSuchTable VALUES (@p)", Assert.Throws<Exception>(() => DalAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (@p)", new SqlParameter("@p", 1))).Message);
+            Assert.StartsWith("SQL 语句错误:", Assert.Throws<Exception>(() => ModelAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (1)")).Message);
+            Assert.StartsWith("SQL 语句错误:", Assert.Throws<Exception>(() => ModelAccess.SQLExecuteNonQuery("INSERT INTO NoSuchTable VALUES (@p)", new SqlParameter("@p", 1))).Message);
 
             var ex = Assert.Throws<Exception>(() => DalAccess.QueryDataTable("SELECT * FROM NoSuchTable"));
             Assert.StartsWith("SQL 语句错误:", ex.Message);
@@ -59,14 +63,18 @@ namespace Syvirio.Core.Tests
         {
             SqlTransaction tran = DalAccess.LockTransaction();
             Assert.Equal(1, DalAccess.SQLExecuteNonQuery("INSERT INTO Branch (ID) VALUES ('回滚分公司')", tran));
+            SqlConnection connection = tran.Connection;
             tran.Rollback();
             DalAccess.UnLockTransaction(tran);
+            Assert.Equal(ConnectionState.Closed, connection.State);
             Assert.Null(DalAccess.SQLExecuteScalar("SELECT ID FROM Branch WHERE ID = '回滚分公司'"));
 
             tran = ModelAccess.LockTransaction();
             ModelAccess.SQLExecuteNonQuery("INSERT INTO Branch (ID) VALUES ('提交分公司')", tran);
+            connection = tran.Connection;
             tran.Commit();
             ModelAccess.UnLockTransaction(tran);
+            Assert.Equal(ConnectionState.Closed, connection.State);
             Assert.Equal("提交分公司", ModelAccess.SQLExecuteScalar("SELECT ID FROM Branch WHERE ID = '提交分公司'"));
 
             tran = ModelAccess.LockTransaction();

@@ -27,6 +27,16 @@ namespace Syvirio.Core.Tests
             return list;
         }
 
+        /// <summary>
+        /// 单据明细的最后一行为空，保存在写入前面各行之后失败
+        /// </summary>
+        private static List<WarehouseBaseInfo> WithEmptyLine(params object[] productAndCount)
+        {
+            List<WarehouseBaseInfo> list = Lines(productAndCount);
+            list.Add(null);
+            return list;
+        }
+
         private WarehouseJoinModel StockIn(string warehouseId, WarehouseJoinType type, DateTime date, string remark, params object[] lines)
         {
             var join = new WarehouseJoinModel { WarehouseId = warehouseId, Type = type, Operator = "张三", CreateDate = date, Date = date, Remark = remark, List = Lines(lines) };
@@ -62,6 +72,11 @@ namespace Syvirio.Core.Tests
 
             List<WarehouseBaseInfo> lines = dal.GetWarehouseBaseInfo("WarehouseJoinInfo", "WarehouseJoinId", join.Id.ToString());
             Assert.Equal(new[] { "P1:螺丝:10", "P2:螺母:4" }, lines.Select(x => x.ProductId + ":" + x.ProductName + ":" + x.Count).OrderBy(x => x).ToArray());
+
+            var failed = new WarehouseJoinModel { WarehouseId = "W1", Type = WarehouseJoinType.采购入库, CreateDate = DateTime.Now, Date = DateTime.Now, Remark = "未保存", List = WithEmptyLine("P1", 3) };
+            Assert.Throws<NullReferenceException>(() => dal.SaveWarehouseJoin(failed));
+            Assert.Equal(15, Stock("P1", "W1"));
+            Assert.DoesNotContain(dal.GetWarehouseJoinList("W1", "-1", "", ""), x => x.Remark == "未保存");
         }
 
         [Fact]
@@ -77,6 +92,11 @@ namespace Syvirio.Core.Tests
             Assert.Equal("销售出库", saved.TypeName);
             Assert.Equal("二号仓库", saved.WarehouseName);
             Assert.Equal(7, dal.GetWarehouseBaseInfo("WarehouseOutInfo", "WarehouseOutId", stockOut.Id.ToString()).Single().Count);
+
+            var failed = new WarehouseOutModel { WarehouseId = "W2", Type = WarehouseOutType.销售出库, CreateDate = DateTime.Now, Date = DateTime.Now, Remark = "未保存", List = WithEmptyLine("P1", 3) };
+            Assert.Throws<NullReferenceException>(() => dal.SaveWarehouseOut(failed));
+            Assert.Equal(13, Stock("P1", "W2"));
+            Assert.DoesNotContain(dal.GetWarehouseOutList("W2", "-1", "", ""), x => x.Remark == "未保存");
         }
 
         [Fact]
@@ -95,6 +115,11 @@ namespace Syvirio.Core.Tests
             Assert.Equal(new[] { "减少调整", "增加调整" }, updates.Select(x => x.TypeName).OrderBy(x => x).ToArray());
             Assert.Equal("盘亏", Assert.Single(dal.GetWarehouseUpdateList("W2", "2", "", "")).Remark);
             Assert.Equal(6, dal.GetWarehouseBaseInfo("WarehouseUpdateInfo", "WarehouseUpdateId", lower.Id.ToString()).Single().Count);
+
+            var failed = new WarehouseUpdateModel { WarehouseId = "W2", Type = WarehouseUpdateType.增加调整, CreateDate = DateTime.Now, Date = DateTime.Now, Remark = "未保存", List = WithEmptyLine("P1", 3) };
+            Assert.Throws<NullReferenceException>(() => dal.SaveWarehouseUpdate(failed));
+            Assert.Equal(9, Stock("P1", "W2"));
+            Assert.DoesNotContain(dal.GetWarehouseUpdateList("W2", "-1", "", ""), x => x.Remark == "未保存");
         }
 
         [Fact]

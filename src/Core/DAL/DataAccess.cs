@@ -3,8 +3,8 @@
  * Each helper that takes no transaction opens its own connection through LockConnection, runs one
  * command, and releases the connection through UnLockConnection in finally, so no connection
  * outlives the call. For transactional work, LockTransaction opens a connection and a transaction,
- * the transaction overload of SQLExecuteNonQuery runs commands on it, and UnLockTransaction
- * disposes both; committing is left to the caller. The DataSet and DataTable queries all go
+ * the transaction overloads of SQLExecuteNonQuery and SQLExecuteScalar run commands on it, and
+ * UnLockTransaction disposes both; committing is left to the caller. The DataSet and DataTable queries all go
  * through QueryTable, except the parameterised QueryDataTable.
  */
 #region
@@ -12,6 +12,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Configuration;
+using System.Runtime.CompilerServices;
 #endregion
 
 namespace Syvirio.Core.DAL
@@ -57,20 +58,29 @@ namespace Syvirio.Core.DAL
         }
 
         /// <summary>
-        /// The transaction owns a new connection, which is reached later through Tran.Connection,
-        /// and it must be ended with UnLockTransaction.
+        /// The connection of each transaction from LockTransaction, kept because Tran.Connection
+        /// is null once the transaction is committed or rolled back.
+        /// </summary>
+        private static readonly ConditionalWeakTable<SqlTransaction, SqlConnection> TransactionConnections = new ConditionalWeakTable<SqlTransaction, SqlConnection>();
+
+        /// <summary>
+        /// The transaction owns a new connection, and it must be ended with UnLockTransaction.
         /// </summary>
         public static SqlTransaction LockTransaction()
         {
-            var Tran = LockConnection().BeginTransaction();
+            var objConnection = LockConnection();
+            var Tran = objConnection.BeginTransaction();
+            TransactionConnections.Add(Tran, objConnection);
             return Tran;
         }
 
         public static void UnLockTransaction(SqlTransaction Tran)
         {
-            // The connection is read before the transaction is disposed, then both are disposed.
+            // The connection is taken before the transaction is disposed, then both are disposed.
             // Disposing a transaction that was never committed rolls it back.
-            var temp = Tran.Connection;
+            SqlConnection temp;
+            if (!TransactionConnections.TryGetValue(Tran, out temp))
+                temp = Tran.Connection;
             Tran.Dispose();
             UnLockConnection(ref temp);
         }
@@ -106,11 +116,11 @@ namespace Syvirio.Core.DAL
         {
             var objConnection = LockConnection();
             var objCommand = new SqlCommand(SQL, objConnection);
-            // The parameters are attached to this command, and an explicit null array makes
-            // AddRange throw.
-            objCommand.Parameters.AddRange(values);
             try
             {
+                // The parameters are attached to this command, and an explicit null array makes
+                // AddRange throw.
+                objCommand.Parameters.AddRange(values);
                 var objReturn = objCommand.ExecuteScalar();
                 return objReturn;
             }
@@ -124,20 +134,18 @@ namespace Syvirio.Core.DAL
         ///  执行一个简单的SQL语句，返回其影响的函数
         /// </summary>
         /// <param name="SQL">要执行的SQL语句</param>
-        /// <returns>以一个Int型数字，表示SQL语句执行后所影响的行数。如果发生错误，则返回一个0</returns>
+        /// <returns>以一个Int型数字，表示SQL语句执行后所影响的行数。如果发生错误，则抛出带有SQL语句的异常</returns>
         public static int SQLExecuteNonQuery(string SQL)
         {
             var objConnection = LockConnection();
             var objCommand = new SqlCommand(SQL, objConnection);
             try
             {
-                // Any failure is caught and reported as 0, so a caller sees the same 0 for an
-                // error and for a statement that changed no rows.
                 var objReturn = objCommand.ExecuteNonQuery();
                 return objReturn;
             }
-            catch
-            { return 0; }
+            catch (Exception ex)
+            { throw new Exception("SQL 语句错误:" + ex.Message + Environment.NewLine + "SQL:" + SQL); }
             finally
             {
                 objCommand.Dispose();
@@ -149,23 +157,23 @@ namespace Syvirio.Core.DAL
         /// </summary>
         /// <param name="SQL">要执行的SQL语句</param>
         /// <param name="parames">执行SQL语句所需参数</param>
-        /// <returns>以一个Int型数字，表示SQL语句执行后所影响的行数。如果发生错误，则返回一个0</returns>
+        /// <returns>以一个Int型数字，表示SQL语句执行后所影响的行数。如果发生错误，则抛出带有SQL语句的异常</returns>
         public static int SQLExecuteNonQuery(string SQL, params SqlParameter[] parames)
         {
             var objConnection = LockConnection();
             var objCommand = new SqlCommand(SQL, objConnection);
-            foreach (var objParamater in parames)
-            {
-                objCommand.Parameters.Add(objParamater);
-            }
             try
             {
+                foreach (var objParamater in parames)
+                {
+                    objCommand.Parameters.Add(objParamater);
+                }
                 var objReturn = objCommand.ExecuteNonQuery();
                 return objReturn;
             }
-            catch
+            catch (Exception ex)
             {
-                return 0;
+                throw new Exception("SQL 语句错误:" + ex.Message + Environment.NewLine + "SQL:" + SQL);
             }
             finally
             {
@@ -197,6 +205,24 @@ namespace Syvirio.Core.DAL
             }
         }
 
+        /// <summary>
+        /// 在事务中执行一个简单的SQL语句，返回其结果
+        /// </summary>
+        /// <param name="SQL">要执行的SQL语句</param>
+        /// <param name="Tran">语句所在的事务</param>
+        /// <returns>以一个Object类型，表示SQL语句执行后的结果</returns>
+        public static object SQLExecuteScalar(string SQL, SqlTransaction Tran)
+        {
+            var objCommand = new SqlCommand(SQL, Tran.Connection, Tran);
+            try
+            {
+                return objCommand.ExecuteScalar();
+            }
+            finally
+            {
+                objCommand.Dispose();
+            }
+        }
 
         /// <summary>
         /// 执行一个简单的查询语句，返回其结果集
@@ -283,15 +309,24 @@ namespace Syvirio.Core.DAL
             try
             {
                 objDataAdapter.Fill(objDataTable);
-                // A primary key is set on the ID column, so ID values in the result must be
-                // unique, and callers can look rows up with Rows.Find by ID.
-                objDataTable.PrimaryKey = new[] { objDataTable.Columns["ID"] };
+                // A primary key is set on the ID column, so callers can look rows up with
+                // Rows.Find by ID. A result whose ID values repeat or are null, such as a join,
+                // is returned without the key.
+                try
+                {
+                    objDataTable.PrimaryKey = new[] { objDataTable.Columns["ID"] };
+                }
+                catch (ArgumentException)
+                {
+                }
+                catch (DataException)
+                {
+                }
                 return objDataTable;
             }
             catch (Exception ex)
             {
-                // Errors from filling the table and from setting the key are both reported with
-                // the SQL text appended.
+                // Errors from filling the table are reported with the SQL text appended.
                 throw new Exception("SQL 语句错误:" + ex.Message + Environment.NewLine + "SQL:" + SQL);
             }
             finally

@@ -183,7 +183,7 @@ namespace Syvirio.Core.Model
         {
             get
             {
-                if (auditing != null)
+                if (auditing != null && auditing.Id == this.AuditingId)
                 {
                     return auditing;
                 }
@@ -200,7 +200,7 @@ namespace Syvirio.Core.Model
         {
             get
             {
-                if (branch != null)
+                if (branch != null && branch.ID == this.Budget_BranchId)
                 {
                     return branch;
                 }
@@ -217,7 +217,7 @@ namespace Syvirio.Core.Model
         {
             get
             {
-                if (department != null)
+                if (department != null && department.ID == this.Budget_BranchId)
                 {
                     return department;
                 }

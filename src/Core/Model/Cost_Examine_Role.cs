@@ -37,7 +37,7 @@ namespace Syvirio.Core.Model
           {
                get 
                {
-                    if(auditing!=null)
+                    if(auditing!=null && auditing.Id==this.AuditingId)
                     {
                          return auditing;
                     }
@@ -45,7 +45,7 @@ namespace Syvirio.Core.Model
                     {
                          // SingleOrDefault gives null when no Auditing has this Id and throws when
                          // more than one does. A null result is not kept, so the next read queries
-                         // again. A found value stays cached even if AuditingId later changes.
+                         // again. A found value stays cached while AuditingId keeps its value.
                          return this.auditing=dc.Auditing.SingleOrDefault(x=>x.Id ==this.AuditingId);
                     }
                }
@@ -55,7 +55,7 @@ namespace Syvirio.Core.Model
           {
                get 
                {
-                    if(department!=null)
+                    if(department!=null && department.ID==this.Budget_BranchId)
                     {
                          return department;
                     }
@@ -72,7 +72,7 @@ namespace Syvirio.Core.Model
           {
                get 
                {
-                    if(branch!=null)
+                    if(branch!=null && branch.ID==this.Budget_BranchId)
                     {
                          return branch;
                     }

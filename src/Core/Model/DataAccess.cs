@@ -11,6 +11,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Configuration;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace Syvirio.Core.Model {
     public abstract class DataAccess {
@@ -46,17 +47,26 @@ namespace Syvirio.Core.Model {
         }
 
         /// <summary>
-        /// The connection opened here is reachable only through Tran.Connection, so release both
-        /// with UnLockTransaction.
+        /// The connection of each transaction from LockTransaction, kept because Tran.Connection
+        /// is null once the transaction is committed or rolled back.
+        /// </summary>
+        private static readonly ConditionalWeakTable<SqlTransaction, SqlConnection> TransactionConnections = new ConditionalWeakTable<SqlTransaction, SqlConnection>();
+
+        /// <summary>
+        /// The connection opened here is released with the transaction by UnLockTransaction.
         /// </summary>
         public static SqlTransaction LockTransaction() {
-            SqlTransaction Tran = LockConnection().BeginTransaction();
+            SqlConnection Conn = LockConnection();
+            SqlTransaction Tran = Conn.BeginTransaction();
+            TransactionConnections.Add(Tran, Conn);
             return Tran;
         }
 
         public static void UnLockTransaction(SqlTransaction Tran) {
             // The connection is taken before the transaction is disposed, then released after it.
-            SqlConnection conn = Tran.Connection;
+            SqlConnection conn;
+            if (!TransactionConnections.TryGetValue(Tran, out conn))
+                conn = Tran.Connection;
             Tran.Dispose();
             UnLockConnection(ref conn);
         }
@@ -75,8 +85,8 @@ namespace Syvirio.Core.Model {
         public static Object SQLExecuteScalar(String SQL, params SqlParameter[] values) {
             SqlConnection Conn = LockConnection();
             SqlCommand SQLExecute = new SqlCommand(SQL, Conn);
-            SQLExecute.Parameters.AddRange(values);
             try {
+                SQLExecute.Parameters.AddRange(values);
                 return SQLExecute.ExecuteScalar();
             } finally {
                 SQLExecute.Dispose();
@@ -85,16 +95,15 @@ namespace Syvirio.Core.Model {
         }
 
         /// <summary>
-        /// Any failure is swallowed and reported as 0, the same value as a statement that touched
-        /// no rows.
+        /// A failure is thrown again with the SQL text appended.
         /// </summary>
         public static Int32 SQLExecuteNonQuery(String SQL) {
             SqlConnection Conn = LockConnection();
             SqlCommand SQLExecute = new SqlCommand(SQL, Conn);
             try {
                 return SQLExecute.ExecuteNonQuery();
-            } catch {
-                return 0;
+            } catch (Exception E) {
+                throw new Exception("SQL 语句错误:" + E.Message + Environment.NewLine + "SQL:" + SQL);
             } finally {
                 SQLExecute.Dispose();
                 UnLockConnection(ref Conn);
@@ -104,13 +113,13 @@ namespace Syvirio.Core.Model {
         public static Int32 SQLExecuteNonQuery(String SQL, params SqlParameter[] parames) {
             SqlConnection Conn = LockConnection();
             SqlCommand SQLExecute = new SqlCommand(SQL, Conn);
-            foreach (SqlParameter parame in parames) {
-                SQLExecute.Parameters.Add(parame);
-            }
             try {
+                foreach (SqlParameter parame in parames) {
+                    SQLExecute.Parameters.Add(parame);
+                }
                 return SQLExecute.ExecuteNonQuery();
-            } catch {
-                return 0;
+            } catch (Exception E) {
+                throw new Exception("SQL 语句错误:" + E.Message + Environment.NewLine + "SQL:" + SQL);
             } finally {
                 SQLExecute.Dispose();
                 UnLockConnection(ref Conn);
@@ -176,8 +185,13 @@ namespace Syvirio.Core.Model {
             DataTable dt = new DataTable(DataTableName);
             try {
                 DA.Fill(dt);
-                // Keying on ID lets callers look rows up with Rows.Find.
-                dt.PrimaryKey = new DataColumn[] { dt.Columns["ID"] };
+                // Keying on ID lets callers look rows up with Rows.Find. A result whose ID values
+                // repeat or are null, such as a join, is returned without the key.
+                try {
+                    dt.PrimaryKey = new DataColumn[] { dt.Columns["ID"] };
+                } catch (ArgumentException) {
+                } catch (DataException) {
+                }
 
                 return dt;
             } catch (Exception Ex) {

@@ -188,21 +188,25 @@ namespace Syvirio.Core.DAL.Warehouse
             try
             {
                 string sql = string.Format(SQL_INSERT_WarehouseJoin, SafeText(obj.WarehouseId), Convert.ToInt32(obj.Type), SafeText(obj.Operator), obj.CreateDate, obj.Date, SafeText(obj.Remark)) + SQL_IDENTITY;
-                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql));                          
+                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql, tran));                          
                 //循环添加产品信息
                 foreach (WarehouseBaseInfo info in obj.List)
                 {
                     sql = string.Format(SQL_INSERT_WarehouseJoinInfo,obj.Id,SafeText(info.ProductId),info.Count);
                     sql = sql + string.Format(SQL_PROCEDURE_WarehouseProduct,SafeText(obj.WarehouseId),SafeText(info.ProductId),SafeText(info.ProductName),info.Count);
-                    DataAccess.SQLExecuteScalar(sql);
+                    DataAccess.SQLExecuteNonQuery(sql, tran);
                 }
                 tran.Commit();
             }
             catch
             {
                 tran.Rollback();
+                throw;
             }
-            DataAccess.UnLockTransaction(tran);
+            finally
+            {
+                DataAccess.UnLockTransaction(tran);
+            }
         }
         #endregion
         #region WarehouseOut
@@ -256,21 +260,25 @@ namespace Syvirio.Core.DAL.Warehouse
             try
             {
                 string sql = string.Format(SQL_INSERT_WarehouseOut, SafeText(obj.WarehouseId), Convert.ToInt32(obj.Type), SafeText(obj.Operator), obj.CreateDate, obj.Date, SafeText(obj.Remark)) + SQL_IDENTITY;
-                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql));
+                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql, tran));
                 //循环添加产品信息
                 foreach (WarehouseBaseInfo info in obj.List)
                 {
                     sql = string.Format(SQL_INSERT_WarehouseOutInfo, obj.Id, SafeText(info.ProductId), info.Count);
                     sql = sql + string.Format(SQL_PROCEDURE_WarehouseProduct, SafeText(obj.WarehouseId), SafeText(info.ProductId), SafeText(info.ProductName), "-" + info.Count);
-                    DataAccess.SQLExecuteScalar(sql);
+                    DataAccess.SQLExecuteNonQuery(sql, tran);
                 }
                 tran.Commit();
             }
             catch
             {
                 tran.Rollback();
+                throw;
             }
-            DataAccess.UnLockTransaction(tran);
+            finally
+            {
+                DataAccess.UnLockTransaction(tran);
+            }
         }
         #endregion
         #region WarehouseUpdate
@@ -324,22 +332,26 @@ namespace Syvirio.Core.DAL.Warehouse
             try
             {
                 string sql = string.Format(SQL_INSERT_WarehouseUpdate, SafeText(obj.WarehouseId), Convert.ToInt32(obj.Type), SafeText(obj.Operator), obj.CreateDate, obj.Date, SafeText(obj.Remark)) + SQL_IDENTITY;
-                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql));
+                obj.Id = Convert.ToInt32(DataAccess.SQLExecuteScalar(sql, tran));
                 //循环添加产品信息
                 foreach (WarehouseBaseInfo info in obj.List)
                 {
                     sql = string.Format(SQL_INSERT_WarehouseUpdateInfo, obj.Id,SafeText(info.ProductId), info.Count);
                     int count = obj.Type == WarehouseUpdateType.增加调整 ? info.Count : Convert.ToInt32("-" + info.Count);
                     sql = sql + string.Format(SQL_PROCEDURE_WarehouseProduct, SafeText(obj.WarehouseId), SafeText(info.ProductId), SafeText(info.ProductName), count);
-                    DataAccess.SQLExecuteScalar(sql);
+                    DataAccess.SQLExecuteNonQuery(sql, tran);
                 }
                 tran.Commit();
             }
             catch
             {
                 tran.Rollback();
+                throw;
             }
-            DataAccess.UnLockTransaction(tran);
+            finally
+            {
+                DataAccess.UnLockTransaction(tran);
+            }
         }
         #endregion
 
