@@ -132,6 +132,11 @@ namespace Syvirio.Core.Tests
             NoButtons = Role("网页测试无按钮");
             StandInFixture.Execute("INSERT INTO [ButtonMapping] ([RoleId], [ButtonId]) SELECT @p0, b.[ID] FROM [Button] b JOIN [Menu] m ON m.[ID] = b.[MenuId] " +
                 "WHERE m.[URL] = '/RoleButtons.aspx' AND b.[ButtonId] IN ('btnAdd', 'lnkEdit')", Clerk);
+            // 另一页面的地址包含本页地址，角色在那一页的按钮不算本页的
+            StandInFixture.Execute("INSERT INTO [Menu] ([URL]) VALUES ('/Old/RoleButtons.aspx')");
+            StandInFixture.Execute("INSERT INTO [Button] ([ButtonId], [MenuId]) SELECT 'btnExport', [ID] FROM [Menu] WHERE [URL] = '/Old/RoleButtons.aspx'");
+            StandInFixture.Execute("INSERT INTO [Button] ([ButtonId], [MenuId]) SELECT 'lnkDelete', [ID] FROM [Menu] WHERE [URL] = '/Old/RoleButtons.aspx'");
+            StandInFixture.Execute("INSERT INTO [ButtonMapping] ([RoleId], [ButtonId]) SELECT @p0, b.[ID] FROM [Button] b JOIN [Menu] m ON m.[ID] = b.[MenuId] WHERE m.[URL] = '/Old/RoleButtons.aspx'", Clerk);
         }
 
         private static int Role(string name)

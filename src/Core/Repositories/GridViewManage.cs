@@ -75,7 +75,7 @@ namespace Syvirio.Core.Repositories
             if (currentPage == null)
                 return;
             var menId = currentPage.ID;
-            var buttonmappings = db.ButtonMapping.Where(x => x.RoleId == roleId&&x.Button.Menu.URL.ToLower().Trim().Contains(url.Trim().ToLower())).Select(x => x).ToList();
+            var buttonmappings = db.ButtonMapping.Where(x => x.RoleId == roleId&&x.Button.MenuId == menId).Select(x => x).ToList();
 
             var pageButton = db2.Button.Where(x => x.MenuId == menId).ToList();
             foreach (var item in pageButton)
@@ -129,7 +129,7 @@ namespace Syvirio.Core.Repositories
         public static void ButtonVisble(GridView gv, int roleId, string url)
         {
             var db = new SyvirioDataContext();
-            var list = db.ButtonMapping.Where(x => x.RoleId == roleId && x.Button.Menu.URL.ToLower().Trim().Contains(url.Trim().ToLower())).Select(x => x).ToList<ButtonMapping>();
+            var list = db.ButtonMapping.Where(x => x.RoleId == roleId && x.Button.Menu.URL.ToLower().Trim() == url.Trim().ToLower()).Select(x => x).ToList<ButtonMapping>();
             for (var i = 0; i < gv.Rows.Count; i++)
             {
                 var row = gv.Rows[i];

@@ -163,14 +163,18 @@ namespace Syvirio.Core.Common.Console
             try
             {
 
-                this.PageSize = int.Parse(s);
-                if (this.PageSize < 0)
+                int size = int.Parse(s);
+                if (size < 1)
                 {
                     this.PageSize = 1;
                 }
-                else if (this.PageSize > this.RecordCount)
+                else if (size > this.RecordCount)
                 {
-                    this.PageSize = this.RecordCount;
+                    this.PageSize = Math.Max(this.RecordCount, 1);
+                }
+                else
+                {
+                    this.PageSize = size;
                 }
                 GoToPage(0);
                 this.drp.SelectedIndex = 0;
