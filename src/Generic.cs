@@ -11,11 +11,12 @@ namespace Syvirio
         public static void CopyObjectProperty<T>(T tSource, T tDestination) where T : class
         {
             // The properties come from the source's runtime type, so the destination must have
-            // that type, and a property without a setter makes SetValue throw.
+            // that type; read-only and indexed properties are skipped.
             PropertyInfo[] properties = tSource.GetType().GetProperties();
             foreach (PropertyInfo property in properties)
             {
-                property.SetValue(tDestination, property.GetValue(tSource, null), null);
+                if (property.CanWrite && property.GetIndexParameters().Length == 0)
+                    property.SetValue(tDestination, property.GetValue(tSource, null), null);
             }
         }
     }

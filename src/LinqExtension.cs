@@ -1,6 +1,6 @@
 /*
  * Reflection helpers that walk an object's public properties to copy values between instances, or
- * to pass null to DateTime properties whose text matches the minimum-date string.
+ * to pass null to nullable DateTime properties that hold the minimum date.
  */
 using System;
 using System.Reflection;
@@ -9,9 +9,12 @@ namespace Syvirio {
 
 		public static void CopyObjectProperty<T>(this T tSource, T tDestination) where T : class {
 			// Properties come from the source's runtime type. Null values are skipped, so the
-			// destination keeps its own, and properties of type WorkFlowType are never copied.
+			// destination keeps its own, and properties of type WorkFlowType, read-only and
+			// indexed properties are never copied.
 			PropertyInfo[] piInfo = tSource.GetType().GetProperties();
 			foreach (PropertyInfo info in piInfo) {
+				if (!info.CanWrite || info.GetIndexParameters().Length > 0)
+					continue;
 				object oPropertyValue = info.GetValue(tSource, null);
 				if (oPropertyValue != null)
 				{
@@ -42,9 +45,8 @@ namespace Syvirio {
 			PropertyInfo[] piInfo = item.GetType().GetProperties();
 			foreach(PropertyInfo info in piInfo) {
 				object oPropertyValue = info.GetValue(item, null);
-				// The match is on ToString text, which follows the current culture's date format,
-				// so only values printing exactly as this string are set to null.
-				if(info.PropertyType.FullName == "System.DateTime" && info.GetValue(item,null).ToString() == "0001/1/1 0:00:00") {
+				// Only a nullable DateTime can hold null, so the minimum date is cleared there.
+				if(info.PropertyType == typeof(DateTime?) && DateTime.MinValue.Equals(oPropertyValue)) {
 					info.SetValue(item, null, null);
 				}
 			}

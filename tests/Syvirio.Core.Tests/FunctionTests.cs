@@ -28,6 +28,8 @@ namespace Syvirio.Core.Tests
             Assert.Equal("1234", function.GetStringByInt("1234", 3));
             Assert.Equal("B", function.GetReName("A"));
             Assert.Equal("b", function.GetReNameLower("a"));
+            Assert.Equal("AC", function.GetReName("AB"));
+            Assert.Equal("ac", function.GetReNameLower("ab"));
             function.ConvertTime("9:30");
             function.ConvertTime("09:30");
         }
@@ -60,6 +62,8 @@ namespace Syvirio.Core.Tests
         {
             Assert.Equal("输入时间长度不正确！！", Assert.Throws<Exception>(() => function.ConvertTime("123")).Message);
             Assert.Equal("时间格式输入不正确！！", Assert.Throws<Exception>(() => function.ConvertTime("ab:cd")).Message);
+            Assert.Equal("输入时间的格式不正确！！", Assert.Throws<Exception>(() => function.ConvertTime("0930")).Message);
+            Assert.Equal("输入时间的格式不正确！！", Assert.Throws<Exception>(() => function.ConvertTime("09300")).Message);
         }
 
         [Fact]
@@ -104,11 +108,11 @@ namespace Syvirio.Core.Tests
         }
 
         [Fact]
-        public void DesGivesInputBackOnFailure()
+        public void DecryptGivesInputBackOnFailureAndEncryptThrows()
         {
             string encrypted = function.EncryptDES("仓库密码", "12345678");
             Assert.Equal(encrypted, function.DecryptDES(encrypted, "87654321"));
-            Assert.Equal("plain", function.EncryptDES("plain", "short"));
+            Assert.StartsWith("加密失败,原因:", Assert.Throws<Exception>(() => function.EncryptDES("plain", "short")).Message);
             Assert.Equal("not base64!", function.DecryptDES("not base64!", "12345678"));
         }
     }

@@ -36,12 +36,17 @@ namespace Syvirio.Core.Tests
         }
 
         [Fact]
-        public void ConvertNull2EmptyAndConvertDateTimeToNullLeaveOtherValues()
+        public void ConvertNull2EmptyAndConvertDateTimeToNull()
         {
             var item = new WarehouseBase { Remark = null, Date = new DateTime(2026, 12, 18) };
             Assert.Same(item, item.ConvertNull2Empty());
             LinqExtension.ConvertDateTimeToNull(item);
             Assert.Equal(new DateTime(2026, 12, 18), item.Date);
+
+            var budget = new Budget { Budget_BeginDate = DateTime.MinValue, Budget_EndDate = new DateTime(2026, 12, 31) };
+            LinqExtension.ConvertDateTimeToNull(budget);
+            Assert.Null(budget.Budget_BeginDate);
+            Assert.Equal(new DateTime(2026, 12, 31), budget.Budget_EndDate);
         }
 
         [Fact]

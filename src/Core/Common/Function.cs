@@ -256,7 +256,7 @@ namespace Syvirio.Core.Common
             if (times.Length == 4)
             {
                 int index = times.IndexOf(":");
-                if (index != 1 && index >= times.Length - 1)
+                if (index != 1 || index >= times.Length - 1)
                 {
                     throw new Exception("输入时间的格式不正确！！");
                 }
@@ -275,7 +275,7 @@ namespace Syvirio.Core.Common
             else if (times.Length == 5)
             {
                 int index = times.IndexOf(":");
-                if (index != 1 && index >= times.Length - 1)
+                if (index != 2 || index >= times.Length - 1)
                 {
                     throw new Exception("输入时间的格式不正确！！");
                 }
@@ -312,7 +312,7 @@ namespace Syvirio.Core.Common
             sEndTimeH = Convert.ToInt32(sEndTime.Substring(0, index));
             sEndTimeM = Convert.ToInt32(sEndTime.Substring(index + 1));
 
-            if (sBeginTimeH > sEndTimeH)
+            if (sBeginTimeH > sEndTimeH || (sBeginTimeH == sEndTimeH && sBeginTimeM > sEndTimeM))
             {
                 throw new Exception("开始时间不能大于结束时间！！");
             }
@@ -384,7 +384,7 @@ namespace Syvirio.Core.Common
             }
             else
             {
-                returnstr = Convert.ToString((char)max);
+                returnstr = rName.Substring(0, rName.Length - 1) + Convert.ToString((char)max);
             }
             return returnstr;
         }
@@ -410,7 +410,7 @@ namespace Syvirio.Core.Common
             }
             else
             {
-                returnstr = Convert.ToString((char)max);
+                returnstr = rName.Substring(0, rName.Length - 1) + Convert.ToString((char)max);
             }
             return returnstr;
         }
@@ -473,9 +473,9 @@ namespace Syvirio.Core.Common
                 cStream.FlushFinalBlock();
                 return Convert.ToBase64String(mStream.ToArray());
             }
-            catch
+            catch (Exception ex)
             {
-                return encryptString;
+                throw new Exception("加密失败,原因:" + ex.Message);
             }
         }
         /// <summary>
