@@ -4,8 +4,8 @@
  * command, and releases the connection through UnLockConnection in finally, so no connection
  * outlives the call. For transactional work, LockTransaction opens a connection and a transaction,
  * the transaction overloads of SQLExecuteNonQuery and SQLExecuteScalar run commands on it, and
- * UnLockTransaction disposes both; committing is left to the caller. The DataSet and DataTable queries all go
- * through QueryTable, except the parameterised QueryDataTable.
+ * UnLockTransaction disposes both; committing is left to the caller. The DataSet and DataTable
+ * queries all go through QueryTable, except the parameterised QueryDataTable.
  */
 #region
 using System;
