@@ -33,9 +33,7 @@ namespace Syvirio.Core.Model
 		{
 			get
 			{
-				return new string [] {
-						this._Id}
-				[0];
+				return this._Id;
 			}
 			set
 			{
@@ -53,9 +51,7 @@ namespace Syvirio.Core.Model
 		{
 			get
 			{
-				return new string [] {
-						this._AuditingId}
-				[0];
+				return this._AuditingId;
 			}
 			set
 			{
@@ -73,9 +69,7 @@ namespace Syvirio.Core.Model
 		{
 			get
 			{
-				return new string [] {
-						this._AuditingName}
-				[0];
+				return this._AuditingName;
 			}
 			set
 			{
@@ -93,9 +87,7 @@ namespace Syvirio.Core.Model
 		{
 			get
 			{
-				return new string [] {
-						this._Budget_BranchId}
-				[0];
+				return this._Budget_BranchId;
 			}
 			set
 			{
@@ -113,9 +105,7 @@ namespace Syvirio.Core.Model
 		{
 			get
 			{
-				return new int? [] {
-						this._IsHead}
-				[0];
+				return this._IsHead;
 			}
 			set
 			{
