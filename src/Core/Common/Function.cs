@@ -38,8 +38,7 @@ namespace Syvirio.Core.Common
             string PrivinceString = dataTable.Select("Id='" + provinceValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + provinceValue + "'")[0]["Chinese"].ToString();
             string cityString = dataTable.Select("Id='" + cityValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + cityValue + "'")[0]["Chinese"].ToString();
             string areaString = dataTable.Select("Id='" + areaValue + "'").Length == 0 ? "" : dataTable.Select("Id='" + areaValue + "'")[0]["Chinese"].ToString();
-            string result = PrivinceString + "-" + cityString + "-" + areaString;
-            return result;
+            return PrivinceString + "-" + cityString + "-" + areaString;
         }
 
         /// <summary>
@@ -55,8 +54,7 @@ namespace Syvirio.Core.Common
             XmlWriter writer = XmlWriter.Create(xml);
             serializer.WriteObject(writer, obj);
             writer.Close();
-            string xmlStr = xml.ToString();
-            return xmlStr;
+            return xml.ToString();
         }
         /// <summary>
         /// 对象转化为序列化对象
@@ -157,8 +155,7 @@ namespace Syvirio.Core.Common
             if (DateTimeStr.Length == 6) DateTimeStr = DateTimeStr + "01";
             if (DateTimeStr.Length == 7) DateTimeStr = DateTimeStr.Substring(0, 6) + "0" + DateTimeStr.Substring(6, 1);
 
-            string result = DateTimeStr.Substring(0, 4) + "-" + DateTimeStr.Substring(4, 2) + "-" + DateTimeStr.Substring(6, 2);
-            return result;
+            return DateTimeStr.Substring(0, 4) + "-" + DateTimeStr.Substring(4, 2) + "-" + DateTimeStr.Substring(6, 2);
 
         }
 

@@ -98,8 +98,7 @@ namespace Syvirio.Core.DAL
             {
                 // Returns the first column of the first row, or null when there are no rows.
                 // Exceptions propagate after cleanup.
-                var objReturn = objCommand.ExecuteScalar();
-                return objReturn;
+                return objCommand.ExecuteScalar();
             }
             finally
             {
@@ -121,8 +120,7 @@ namespace Syvirio.Core.DAL
                 // The parameters are attached to this command, and an explicit null array makes
                 // AddRange throw.
                 objCommand.Parameters.AddRange(values);
-                var objReturn = objCommand.ExecuteScalar();
-                return objReturn;
+                return objCommand.ExecuteScalar();
             }
             finally
             {
@@ -141,8 +139,7 @@ namespace Syvirio.Core.DAL
             var objCommand = new SqlCommand(SQL, objConnection);
             try
             {
-                var objReturn = objCommand.ExecuteNonQuery();
-                return objReturn;
+                return objCommand.ExecuteNonQuery();
             }
             catch (Exception ex)
             { throw new Exception("SQL 语句错误:" + ex.Message + Environment.NewLine + "SQL:" + SQL); }
@@ -168,8 +165,7 @@ namespace Syvirio.Core.DAL
                 {
                     objCommand.Parameters.Add(objParamater);
                 }
-                var objReturn = objCommand.ExecuteNonQuery();
-                return objReturn;
+                return objCommand.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -196,8 +192,7 @@ namespace Syvirio.Core.DAL
             var objCommand = new SqlCommand(SQL, Tran.Connection, Tran);
             try
             {
-                var objReturn = objCommand.ExecuteNonQuery();
-                return objReturn;
+                return objCommand.ExecuteNonQuery();
             }
             finally
             {
