@@ -58,14 +58,14 @@ namespace Syvirio.Core.Model
 		private EntityRef<Customer> _Customer;
 		
     #region Extensibility Method Definitions
-    partial void ONIdChanging(int value);
-    partial void ONIdChanged();
-    partial void ONWorkTypeIdChanging(int value);
-    partial void ONWorkTypeIdChanged();
-    partial void ONCustomerIdChanging(string value);
-    partial void ONCustomerIdChanged();
-    partial void ONCurrentFlowChanging(WorkFlowType value);
-    partial void ONCurrentFlowChanged();
+    partial void OnIdChanging(int value);
+    partial void OnIdChanged();
+    partial void OnWorkTypeIdChanging(int value);
+    partial void OnWorkTypeIdChanged();
+    partial void OnCustomerIdChanging(string value);
+    partial void OnCustomerIdChanged();
+    partial void OnCurrentFlowChanging(WorkFlowType value);
+    partial void OnCurrentFlowChanged();
     partial void OnPlanDateChanging(System.Nullable<System.DateTime> value);
     partial void OnPlanDateChanged();
     partial void OnBookDateChanging(System.Nullable<System.DateTime> value);
@@ -114,11 +114,11 @@ namespace Syvirio.Core.Model
 			{
 				if ((this._Id != value))
 				{
-					this.ONIdChanging(value);
+					this.OnIdChanging(value);
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
-					this.ONIdChanged();
+					this.OnIdChanged();
 				}
 			}
 		}
@@ -138,11 +138,11 @@ namespace Syvirio.Core.Model
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.ONWorkTypeIdChanging(value);
+					this.OnWorkTypeIdChanging(value);
 					this.SendPropertyChanging();
 					this._WorkTypeId = value;
 					this.SendPropertyChanged("WorkTypeId");
-					this.ONWorkTypeIdChanged();
+					this.OnWorkTypeIdChanged();
 				}
 			}
 		}
@@ -162,11 +162,11 @@ namespace Syvirio.Core.Model
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.ONCustomerIdChanging(value);
+					this.OnCustomerIdChanging(value);
 					this.SendPropertyChanging();
 					this._CustomerId = value;
 					this.SendPropertyChanged("CustomerId");
-					this.ONCustomerIdChanged();
+					this.OnCustomerIdChanged();
 				}
 			}
 		}
@@ -182,11 +182,11 @@ namespace Syvirio.Core.Model
 			{
 				if ((this._CurrentFlowId != value))
 				{
-					this.ONCurrentFlowChanging(value);
+					this.OnCurrentFlowChanging(value);
 					this.SendPropertyChanging();
 					this._CurrentFlowId = value;
 					this.SendPropertyChanged("CurrentFlow");
-					this.ONCurrentFlowChanged();
+					this.OnCurrentFlowChanged();
 				}
 			}
 		}
