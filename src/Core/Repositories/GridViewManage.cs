@@ -81,9 +81,9 @@ namespace Syvirio.Core.Repositories
             foreach (var item in pageButton)
             {
                 bool isHave = false;
-                foreach (var item2 in buttonmappings)
+                foreach (var mapping in buttonmappings)
                 {
-                    if (item2.Button.ButtonId == item.ButtonId)
+                    if (mapping.Button.ButtonId == item.ButtonId)
                     {
                         isHave = true;
                         break;
@@ -192,9 +192,9 @@ namespace Syvirio.Core.Repositories
                 foreach (var item in pageButton)
                 {
                     bool isHave=false;
-                    foreach (var item2 in buttonmappings)
+                    foreach (var mapping in buttonmappings)
                     {
-                        if (item2.Button.ButtonId == item.ButtonId)
+                        if (mapping.Button.ButtonId == item.ButtonId)
                         {
                             isHave=true;
                             break;
