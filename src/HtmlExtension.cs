@@ -38,10 +38,10 @@ namespace Syvirio
             string url = "";
             int roleId = roleid == null ? 0 : Convert.ToInt32(roleid);
             Role role = new Role();
-            object role2 = System.Web.HttpContext.Current.Cache[roleId.ToString()];
-            if (role2 != null)
+            object cachedRole = System.Web.HttpContext.Current.Cache[roleId.ToString()];
+            if (cachedRole != null)
             {
-                role = (Role)role2;
+                role = (Role)cachedRole;
             }
             else
             {
