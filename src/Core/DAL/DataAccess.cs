@@ -78,11 +78,11 @@ namespace Syvirio.Core.DAL
         {
             // The connection is taken before the transaction is disposed, then both are disposed.
             // Disposing a transaction that was never committed rolls it back.
-            SqlConnection temp;
-            if (!TransactionConnections.TryGetValue(Tran, out temp))
-                temp = Tran.Connection;
+            SqlConnection objConnection;
+            if (!TransactionConnections.TryGetValue(Tran, out objConnection))
+                objConnection = Tran.Connection;
             Tran.Dispose();
-            UnLockConnection(ref temp);
+            UnLockConnection(ref objConnection);
         }
 
         /// <summary>
