@@ -257,12 +257,12 @@ namespace Syvirio.Core.Common
                 {
                     throw new Exception("输入时间的格式不正确！！");
                 }
-                string i1 = times.Substring(0, 1); ;
-                string i2 = times.Substring(index + 1);
-                if (IsNum(i1) && IsNum(i2))
+                string hourText = times.Substring(0, 1); ;
+                string minuteText = times.Substring(index + 1);
+                if (IsNum(hourText) && IsNum(minuteText))
                 {
-                    int h = Convert.ToInt32(i1);
-                    int m = Convert.ToInt32(i2);
+                    int h = Convert.ToInt32(hourText);
+                    int m = Convert.ToInt32(minuteText);
                 }
                 else
                 {
@@ -276,12 +276,12 @@ namespace Syvirio.Core.Common
                 {
                     throw new Exception("输入时间的格式不正确！！");
                 }
-                string i1 = times.Substring(0, 2); ;
-                string i2 = times.Substring(index + 1);
-                if (IsNum(i1) && IsNum(i2))
+                string hourText = times.Substring(0, 2); ;
+                string minuteText = times.Substring(index + 1);
+                if (IsNum(hourText) && IsNum(minuteText))
                 {
-                    int h = Convert.ToInt32(i1);
-                    int m = Convert.ToInt32(i2);
+                    int h = Convert.ToInt32(hourText);
+                    int m = Convert.ToInt32(minuteText);
                 }
                 else
                 {
