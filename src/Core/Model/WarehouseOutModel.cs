@@ -23,13 +23,13 @@ namespace Syvirio.Core.Model
         {
             get
             {
-                switch (Convert.ToInt32(this.Type))
+                switch (this.Type)
                 {
-                    case 1:
+                    case WarehouseOutType.采购退货:
                         return "采购退货";
-                    case 2:
+                    case WarehouseOutType.调拨出库:
                         return "调拨出库";
-                    case 3:
+                    case WarehouseOutType.销售出库:
                         return "销售出库";
                     default: return string.Empty;
                 }
@@ -63,13 +63,13 @@ namespace Syvirio.Core.Model
         public string TypeName
         {
             get {
-                switch (Convert.ToInt32(this.Type))
+                switch (this.Type)
                 {
-                    case 1:
+                    case WarehouseJoinType.采购入库:
                         return "采购入库";
-                    case 2:
+                    case WarehouseJoinType.调拨入库:
                         return "调拨入库";
-                    case 3:
+                    case WarehouseJoinType.销售退货:
                         return "销售退货";
                     default: return string.Empty;
                 }

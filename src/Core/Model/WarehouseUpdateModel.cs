@@ -23,12 +23,12 @@ namespace Syvirio.Core.Model
         {
             get 
             {
-                // The enum is read as its integer value: 1 gives the increase-adjustment label, 2
-                // gives the decrease label, and any other value gives an empty string.
-                switch (Convert.ToInt32(Type))
+                // 增加调整 gives the increase-adjustment label, 减少调整 gives the decrease label,
+                // and any other value gives an empty string.
+                switch (Type)
                 {
-                    case 1: return "增加调整";
-                    case 2: return "减少调整";
+                    case WarehouseUpdateType.增加调整: return "增加调整";
+                    case WarehouseUpdateType.减少调整: return "减少调整";
                     default: return string.Empty;
                 };
             }
